@@ -614,7 +614,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 3))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 3);
                 }
                 MoveFileActivity_TypedDataContext1.expectedLocationsCount = 3;
@@ -691,7 +691,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 3))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 3);
                 }
                 MoveFileActivity_TypedDataContext1_ForReadOnly.expectedLocationsCount = 3;
@@ -825,7 +825,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 5))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 5);
                 }
                 MoveFileActivity_TypedDataContext2.expectedLocationsCount = 5;
@@ -925,7 +925,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 5))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 5);
                 }
                 MoveFileActivity_TypedDataContext2_ForReadOnly.expectedLocationsCount = 5;
@@ -1090,7 +1090,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 8))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 8);
                 }
                 MoveFileActivity_TypedDataContext3.expectedLocationsCount = 8;
@@ -1241,7 +1241,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
                             && (locationReferences.Count < 8))) {
                     return false;
                 }
-                if ((validateLocationCount == false)) {
+                if ((validateLocationCount == true)) {
                     offset = (locationReferences.Count - 8);
                 }
                 MoveFileActivity_TypedDataContext3_ForReadOnly.expectedLocationsCount = 8;
