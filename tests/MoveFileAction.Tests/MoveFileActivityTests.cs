@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Microsoft.Activities;
-using ObbeNor.SP2013.MoveFileAction;
 using SharePointSite;
 using Xunit;
 
