@@ -66,7 +66,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
             string resourceLocator = this.FindResource();
             System.IO.Stream stream = typeof(MoveFileActivity).Assembly.GetManifestResourceStream(resourceLocator);
             System.Xml.XmlReader reader = null;
-            System.Xaml.XamlReader reader1 = null;
+            System.Xaml.XamlReader xamlReader = null;
             System.Xaml.XamlObjectWriter writer = null;
             try {
                 System.Xaml.XamlSchemaContext schemaContext = XamlStaticHelperNamespace._XamlStaticHelper.SchemaContext;
@@ -75,20 +75,20 @@ namespace ObbeNor.SP2013.MoveFileAction {
                 xamlXmlReaderSettings = new System.Xaml.XamlXmlReaderSettings();
                 xamlXmlReaderSettings.LocalAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                 xamlXmlReaderSettings.AllowProtectedMembersOnRoot = true;
-                reader1 = new System.Xaml.XamlXmlReader(reader, schemaContext, xamlXmlReaderSettings);
+                xamlReader = new System.Xaml.XamlXmlReader(reader, schemaContext, xamlXmlReaderSettings);
                 System.Xaml.XamlObjectWriterSettings xamlObjectWriterSettings ;
                 xamlObjectWriterSettings = new System.Xaml.XamlObjectWriterSettings();
                 xamlObjectWriterSettings.RootObjectInstance = this;
                 xamlObjectWriterSettings.AccessLevel = System.Xaml.Permissions.XamlAccessLevel.PrivateAccessTo(typeof(MoveFileActivity));
                 writer = new System.Xaml.XamlObjectWriter(schemaContext, xamlObjectWriterSettings);
-                System.Xaml.XamlServices.Transform(reader1, writer);
+                System.Xaml.XamlServices.Transform(xamlReader, writer);
             }
             finally {
                 if ((reader != null)) {
                     ((System.IDisposable)(reader)).Dispose();
                 }
-                if ((reader1 != null)) {
-                    ((System.IDisposable)(reader1)).Dispose();
+                if ((xamlReader != null)) {
+                    ((System.IDisposable)(xamlReader)).Dispose();
                 }
                 if ((writer != null)) {
                     ((System.IDisposable)(writer)).Dispose();
