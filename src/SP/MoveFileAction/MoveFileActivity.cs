@@ -85,7 +85,7 @@ namespace ObbeNor.SP2013.MoveFileAction {
             }
             finally {
                 if ((reader != null)) {
-                    ((System.IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((System.IDisposable)(xamlReader)).Dispose();
